@@ -39,8 +39,7 @@ public class LevelHandler : MonoBehaviour {
 			GetComponent<LevelHandlerForCrocodile> ().enabled = true;
 			RADARCam.SetActive (true);
 			crocodileObjectivePanel.SetActive (true);
-			// Pauses the level behind the objective panel; something must restore the time scale
-			// before play can start.
+			// Pauses the level behind the objective panel until its OK button resumes it.
 			Time.timeScale = 0;
 
 		} 
@@ -62,5 +61,14 @@ public class LevelHandler : MonoBehaviour {
 	void Update () 
 	{
 
+	}
+
+	// Called by the objective's OK button: hides the objective and lets play run.
+	public void ObjectiveOkClicked ()
+	{
+		deerObjectivePanel.SetActive (false);
+		crocodileObjectivePanel.SetActive (false);
+		hippoObjectivePanel.SetActive (false);
+		Time.timeScale = 1;
 	}
 }

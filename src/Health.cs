@@ -1,0 +1,4 @@
+public class Health {
+
+	public static int Score;
+}

@@ -1,0 +1,2 @@
+public class Status_2Deer : Status_deer {
+}

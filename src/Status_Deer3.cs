@@ -1,0 +1,2 @@
+public class Status_Deer3 : Status_deer {
+}

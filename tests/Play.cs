@@ -1,0 +1,33 @@
+using UnityEngine;
+using Xunit;
+
+// The engine's state is global: one test at a time, each from a new scene.
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
+public abstract class Play
+{
+	protected Play ()
+	{
+		Time.timeScale = 1;
+		PlayerPrefs.DeleteAll ();
+		Input.mouseButton = false;
+		Input.touches = new Touch[0];
+		Social.localUser.authenticated = false;
+		Social.log.Clear ();
+		Scenes.Register ();
+	}
+
+	protected static GameObject Find (string name) => GameObject.Find (name);
+	protected static bool Shows (string name) => GameObject.Find (name) != null;
+	protected static void Tap (string name) => GameObject.Find (name).SendMessage ("OnClick");
+
+	// The level as the splash leaves it, the animal saved as the menu would; OK taps the objective away.
+	protected static LevelHandler Level (string animal, bool ok = true)
+	{
+		PlayerPrefs.SetString ("ChallangeModeAnimal", animal);
+		Engine.Load (1);
+		Engine.Run (0.1f);
+		if (ok) Tap ("OK");
+		return Find ("LevelHandler").GetComponent<LevelHandler> ();
+	}
+}
