@@ -22,6 +22,7 @@ public class FiringByToq : MonoBehaviour {
 
     void OnClick() {
         createBullet();
+        Gun.isFired = true;
             
     }
 

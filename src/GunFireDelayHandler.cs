@@ -29,4 +29,11 @@ public class GunFireDelayHandler : MonoBehaviour
             }
         }
     }
+
+    // Called by the fire button: hides it until the one-second wait is over.
+    public void FireButtonClicked()
+    {
+        fireOnButton.SetActive(false);
+        isFired = true;
+    }
 }

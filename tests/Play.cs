@@ -21,6 +21,17 @@ public abstract class Play
 	protected static bool Shows (string name) => GameObject.Find (name) != null;
 	protected static void Tap (string name) => GameObject.Find (name).SendMessage ("OnClick");
 
+	protected static T Get<T> (string name) => GameObject.Find (name).GetComponent<T> ();
+	protected static Vector3 At (string name) => GameObject.Find (name).transform.position;
+	protected static void Near (Vector3 expected, Vector3 actual) => Assert.True (Vector3.Distance (expected, actual) < 0.01f, $"{expected} != {actual}");
+
+	// Aims at the object, or at the sky with none, and taps the fire button.
+	protected static void Shoot (string name = null)
+	{
+		Camera.main.transform.LookAt (name == null ? new Vector3 (0, 100, 1) : At (name));
+		Tap ("FireButton");
+	}
+
 	// The level as the splash leaves it, the animal saved as the menu would; OK taps the objective away.
 	protected static LevelHandler Level (string animal, bool ok = true)
 	{
