@@ -25,6 +25,20 @@ public abstract class Play
 	protected static Vector3 At (string name) => GameObject.Find (name).transform.position;
 	protected static void Near (Vector3 expected, Vector3 actual) => Assert.True (Vector3.Distance (expected, actual) < 0.01f, $"{expected} != {actual}");
 
+	// A scene made for a component: the build runs as the level loads.
+	protected static void Scene (System.Action build)
+	{
+		Engine.Scenes.Add (build);
+		Engine.Load (Engine.Scenes.Count - 1);
+	}
+
+	protected static GameObject Make (string name, float x = 0, float y = 0, float z = 0, string tag = "Untagged")
+	{
+		var go = new GameObject (name) { tag = tag };
+		go.transform.position = new Vector3 (x, y, z);
+		return go;
+	}
+
 	// Aims at the object, or at the sky with none, and taps the fire button.
 	protected static void Shoot (string name = null)
 	{
