@@ -16,7 +16,7 @@ public static class Scenes
 		Engine.Scenes.Add (Level);
 	}
 
-	static GameObject Make (string name, float x = 0, float y = 0, float z = 0, bool active = true, string tag = "Untagged")
+	public static GameObject Make (string name, float x = 0, float y = 0, float z = 0, bool active = true, string tag = "Untagged")
 	{
 		var go = new GameObject (name) { tag = tag };
 		go.transform.position = new Vector3 (x, y, z);

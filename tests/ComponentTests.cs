@@ -2,12 +2,13 @@ using System.IO;
 using System.Linq;
 using UnityEngine;
 using Xunit;
+using static Scenes;
 
 public class ComponentTests : Play
 {
 	static GameObject MainCamera ()
 	{
-		var camera = Make ("Main Camera", 0, 2, 0, "MainCamera");
+		var camera = Make ("Main Camera", 0, 2, 0, tag: "MainCamera");
 		camera.AddComponent<Camera> ();
 		return camera;
 	}
@@ -23,13 +24,12 @@ public class ComponentTests : Play
 			Camera.main.gameObject.AddComponent<RotateCamera> ();
 			chase = Make ("Player").AddComponent<navMeshh> ();
 			chase.PlayerBlood = Engine.Prefab (Make ("Blood", tag: "Blood"));
-			chase.GameOverPanel = Make ("GameOverPanel");
-			chase.GameOverPanel.SetActive (false);
+			chase.GameOverPanel = Make ("GameOverPanel", active: false);
 			chase.GamePlayPanel = Make ("GamePlayPanel");
 			chase.gameOverScore = Make ("ScoreLabel");
 			chase.gameOverScore.AddComponent<UILabel> ();
 			foreach (var z in new[] { 50, 200 }) {
-				var enemy = Make ("Enemy", 0, 0, z, "Enemy");
+				var enemy = Make ("Enemy", 0, 0, z, tag: "Enemy");
 				enemy.transform.parent = Make ("EnemyBody" + z, 0, 0, z).transform;
 				enemy.transform.parent.gameObject.AddComponent<NavMeshAgent> ();
 			}
@@ -180,8 +180,7 @@ public class ComponentTests : Play
 	{
 		Scene (() => {
 			var social = Make ("Social").AddComponent<mySocialMedia> ();
-			social.GPG = Make ("GPG");
-			social.GPG.SetActive (false);
+			social.GPG = Make ("GPG", active: false);
 			social.appID = "123";
 			social.imageURL = "http://example.com/a b";
 			social.GameName = "Deer & Crocodile";

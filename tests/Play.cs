@@ -32,13 +32,6 @@ public abstract class Play
 		Engine.Load (Engine.Scenes.Count - 1);
 	}
 
-	protected static GameObject Make (string name, float x = 0, float y = 0, float z = 0, string tag = "Untagged")
-	{
-		var go = new GameObject (name) { tag = tag };
-		go.transform.position = new Vector3 (x, y, z);
-		return go;
-	}
-
 	// Aims at the object, or at the sky with none, and taps the fire button.
 	protected static void Shoot (string name = null)
 	{
