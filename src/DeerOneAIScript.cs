@@ -45,9 +45,10 @@ public class DeerOneAIScript : MonoBehaviour {
 
 		}
 
-		// Each frame near a point schedules a new 24-second escape call; ReachedDeer cancels any
-		// that are still pending once it runs.
-		if (agent.remainingDistance <= 3.0f) {
+		// Once the run has a path, coming near the first point sends the deer on to its destination
+		// and schedules the one 24-second escape call.
+		if (!isReached && agent.hasPath && agent.remainingDistance <= 3.0f) {
+			isReached = true;
 			transform.LookAt (destinationPos.transform.position);
 			agent.destination = destinationPos.transform.position;
 			Invoke ("ReachedDeer", 24.0f);
@@ -76,7 +77,7 @@ public class DeerOneAIScript : MonoBehaviour {
 
 		deerHandScript.noOfDinoReach ++;
 
-		// Clears queued calls so one escape is counted once per batch.
+		// Clears any escape call still queued.
 		CancelInvoke ("ReachedDeer");
 
 	}

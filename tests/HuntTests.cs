@@ -89,12 +89,13 @@ public class HuntTests : Play
 	}
 
 	[Fact]
-	public void DeerOneEatsThenRunsTwoSecondsAfterTheShotAndEscapesAfter24Seconds ()
+	public void DeerOneEatsUntilTheShotThenRunsAndEscapesOnce24SecondsAfterItsFirstPoint ()
 	{
 		Level ("Deer");
 		OnlyDeer ("Deer1");
-		Engine.Run (0.1f);
+		Engine.Run (50);
 		Assert.Equal (0.5f, Find ("Deer1").GetComponent<Animation> ()["eat"].speed);
+		Assert.Equal (0, Deers.noOfDinoReach);
 		Shoot ();
 		Engine.Run (1.9f);
 		Assert.Equal (3.5f, Get<NavMeshAgent> ("Deer1").speed);
@@ -104,9 +105,11 @@ public class HuntTests : Play
 		Near (At ("deerOneFirstDestination"), Get<NavMeshAgent> ("Deer1").destination);
 		Engine.Run (3);
 		Near (At ("deerOneDestination"), Get<NavMeshAgent> ("Deer1").destination);
-		Engine.Run (18.5f);
+		Engine.Run (23.2f);
 		Assert.Equal (0, Deers.noOfDinoReach);
 		Engine.Run (0.4f);
+		Assert.Equal (1, Deers.noOfDinoReach);
+		Engine.Run (50);
 		Assert.Equal (1, Deers.noOfDinoReach);
 	}
 
@@ -151,15 +154,6 @@ public class HuntTests : Play
 		Engine.Run (escape - 6.2f);
 		Assert.Equal (0, Deers.noOfDinoReach);
 		Engine.Run (0.2f);
-		Assert.Equal (1, Deers.noOfDinoReach);
-	}
-
-	[Fact]
-	public void EscapeQueuedEveryFrameNearAPointCountsOnce ()
-	{
-		Level ("Deer");
-		Find ("Deer1").transform.position = At ("deerOneDestination");
-		Engine.Run (24.2f);
 		Assert.Equal (1, Deers.noOfDinoReach);
 	}
 
