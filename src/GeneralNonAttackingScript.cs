@@ -7,9 +7,9 @@ public class GeneralNonAttackingScript : MonoBehaviour
     private GameObject positionThree;
     private GameObject positionFour;
     private GameObject positionFive;
-    private GameObject positionSix;
+    private GameObject positionSeven;
     private GameObject positionEight;
-    private GameObject gg;
+    private GameObject positionSix;
     private bool isReached;
     private GameObject destinationPosition;
  
@@ -48,11 +48,10 @@ public class GeneralNonAttackingScript : MonoBehaviour
         positionThree= GameObject.Find("destinationPointThree");
         positionFour= GameObject.Find("destinationPointFour");
         positionFive= GameObject.Find("destinationPointFive");
-        // positionSix holds destinationPointSeven and gg holds destinationPointSix; only
-        // positionOne, Two, Three, Five and Eight are used as targets.
-        positionSix= GameObject.Find("destinationPointSeven");
+        // Only positionOne, Two, Three, Five and Eight are used as targets.
+        positionSeven= GameObject.Find("destinationPointSeven");
         positionEight= GameObject.Find("destinationPointEight");
-        gg = GameObject.Find("destinationPointSix");
+        positionSix = GameObject.Find("destinationPointSix");
     }
     private void DestinationPos()
     {
