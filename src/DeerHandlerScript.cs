@@ -8,7 +8,7 @@ public class DeerHandlerScript : MonoBehaviour {
 	GameObject failedPanel;
 	GameObject HuntComplete;
 	GameObject fpsObj;
-	GameObject gunVieww;
+	GameObject gunView;
 	GameObject m24Gun;
 
 	public GameObject deer1;
@@ -24,7 +24,7 @@ public class DeerHandlerScript : MonoBehaviour {
 		gamePlayPanel = objFinder.GetComponent<LevelHandler> ().HudPanelForDeerHunt;
 		failedPanel = objFinder.GetComponent<LevelHandler> ().FailedPanel;
 		HuntComplete = objFinder.GetComponent<LevelHandler> ().huntCompletePanel;
-		gunVieww = objFinder.GetComponent<LevelHandler> ().gunView;
+		gunView = objFinder.GetComponent<LevelHandler> ().gunView;
 		m24Gun = objFinder.GetComponent<LevelHandler> ().m24_gun;
 
 
@@ -73,7 +73,7 @@ public class DeerHandlerScript : MonoBehaviour {
 	{
 
 		GameObject.Find ("Player").GetComponent<FPSInputController> ().enabled = false;
-		gunVieww.SetActive (false);
+		gunView.SetActive (false);
 
 		if (m24Gun.GetComponent<Gun> ().Zooming) {
 

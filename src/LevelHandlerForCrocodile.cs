@@ -14,7 +14,7 @@ public class LevelHandlerForCrocodile : MonoBehaviour {
 	GameObject gamePlayPanel;
 	GameObject HuntCompeletePanel;
 	GameObject fpsObj;
-	GameObject gunVieww;
+	GameObject gunView;
 	GameObject m24Gun;
 	GameObject RadarCamera;
 
@@ -35,7 +35,7 @@ public class LevelHandlerForCrocodile : MonoBehaviour {
 		objFinder = GameObject.Find ("LevelHandler");
 		gamePlayPanel = objFinder.GetComponent<LevelHandler> ().gamePlayPanel;
 		HuntCompeletePanel = objFinder.GetComponent<LevelHandler> ().huntCompletePanel;
-		gunVieww = objFinder.GetComponent<LevelHandler> ().gunView;
+		gunView = objFinder.GetComponent<LevelHandler> ().gunView;
 		m24Gun = objFinder.GetComponent<LevelHandler> ().m24_gun;
 		RadarCamera = objFinder.GetComponent<LevelHandler> ().RADARCam;
 	}
@@ -97,7 +97,7 @@ public class LevelHandlerForCrocodile : MonoBehaviour {
 	{
 		
 		GameObject.Find ("Player").GetComponent<FPSInputController> ().enabled = false;
-		gunVieww.SetActive (false);
+		gunView.SetActive (false);
 
 		// Turning off zoom keeps the scope view from staying on after the gun view is hidden.
 		if (m24Gun.GetComponent<Gun> ().Zooming) {
