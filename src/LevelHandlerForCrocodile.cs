@@ -43,10 +43,10 @@ public class LevelHandlerForCrocodile : MonoBehaviour {
 	void Update () 
 	{
 		timeRemaining -= Time.deltaTime;
-		int th = (int)timeRemaining;
-		if (th >= 0) {
+		int seconds = (int)timeRemaining;
+		if (seconds >= 0) {
 
-			c.text = th.ToString ();
+			c.text = seconds.ToString ();
 		}
 		if (timeRemaining <= 0) {
 
