@@ -30,7 +30,7 @@ public class FiringByToq : MonoBehaviour {
     {
         // The bullet spawns at the main camera's position with identity rotation, so its facing
         // ignores the view.
-        GameObject newBall = (GameObject)Instantiate(bullet, Camera.main.transform.position, Quaternion.Euler(0, 0, 0));
+        GameObject newBall = (GameObject)Instantiate(bullet, Camera.main.transform.position, Quaternion.identity);
         // The force is applied once along the camera's forward direction, and the prefab needs a
         // Rigidbody.
         newBall.GetComponent<Rigidbody>().AddForce(Camera.main.transform.forward * 38000);

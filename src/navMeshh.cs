@@ -44,7 +44,7 @@ public class navMeshh : MonoBehaviour
                     {
                         Camera.main.GetComponent<Animation>().Play("DyingCameraAnimation");
                         isDyingAnimationPlayed = true;
-                        Social.ReportScore((long)Health.Score, "LEADERBOARD_ID", OnSubmitScore);
+                        Social.ReportScore(Health.Score, "LEADERBOARD_ID", OnSubmitScore);
                     }
                     GameOverPanel.SetActive(true);
                     GameObject blood = (GameObject)Instantiate(PlayerBlood, transform.position, transform.rotation);
